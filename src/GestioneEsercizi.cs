@@ -386,4 +386,9 @@ public class GestioneEsercizi : MonoBehaviour
             palle[ctr].PortaInPosizionePartenza();
         }
     }
+
+    public void TornaAlMenu()
+    {
+        UnityEngine.SceneManagement.SceneManager.LoadScene(ValoriComuni.nomeScenaTornare);
+    }
 }

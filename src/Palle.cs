@@ -5,6 +5,11 @@ public class Palle : MonoBehaviour
     [SerializeField]
     private DragDrop[] palle;
 
+    void Start()
+    {
+        RidimensionaArray();
+    }
+
     public void RidimensionaArray()
     {
         for (int ctr = 0; ctr < palle.Length; ctr++)
