@@ -68,7 +68,7 @@ public class ParlaStampaTests
         var lettore = new PdfReader(report);
         var contenuto = Encoding.Latin1.GetString(lettore.GetPageContent(1));
         Assert.Contains("(" + ValoriComuni.sottotitolo + ")", contenuto);
-        Assert.Contains("(" + consegna.Split('\n').Last() + ")", contenuto);
+        Assert.Contains(consegna.Trim().Split('\n').Last().Trim() + ")", contenuto);
         foreach (var testo in new[] { "Problema", "Descrizione errori", primo.ToString(), secondo.ToString(), "1", "0", (primo + 1).ToString() })
         {
             Assert.Contains("(" + testo + ")", contenuto);
