@@ -44,7 +44,7 @@ public static class Giocatore
         }
         else if (int.TryParse(parole[0], out int numero))
         {
-            var pannello = GameObject.Find("DuePulsanti") ?? GameObject.Find("TrePulsanti");
+            var pannello = PannelloPulsanti();
             if (pannello != null)
             {
                 Premi(pannello.transform.Find("Risposta" + numero)?.gameObject);
@@ -67,6 +67,12 @@ public static class Giocatore
         {
             Premi(GameObject.Find(nomePulsante));
         }
+    }
+
+    // The answer buttons' layout on screen, if any: two buttons or three.
+    static GameObject PannelloPulsanti()
+    {
+        return GameObject.Find("DuePulsanti") ?? GameObject.Find("TrePulsanti");
     }
 
     static void Premi(GameObject oggetto)
@@ -102,10 +108,10 @@ public static class Giocatore
         {
             schermo.AppendLine("Tastiera: 0-9, conferma, cestina");
         }
-        var pannello = GameObject.Find("DuePulsanti") ?? GameObject.Find("TrePulsanti");
-        for (int ctr = 1; pannello != null && pannello.transform.Find("Risposta" + ctr) != null; ctr++)
+        var pannello = PannelloPulsanti();
+        Transform pulsante;
+        for (int ctr = 1; pannello != null && (pulsante = pannello.transform.Find("Risposta" + ctr)) != null; ctr++)
         {
-            var pulsante = pannello.transform.Find("Risposta" + ctr);
             if (pulsante.gameObject.activeSelf)
             {
                 schermo.AppendLine(ctr + ") " + Mostra(pulsante.Find("Etichetta")) + (pulsante.GetComponent<Button>().interactable ? "" : " (disattivato)"));
