@@ -13,8 +13,8 @@ public class Problema36
     {
         do
         {
-            // The exclusive bound numeroMassimo - 2 keeps each value at most numeroMassimo - 3 and
-            // needs numeroMassimo of at least 5.
+            // The exclusive bound numeroMassimo - 2 keeps each value at most numeroMassimo - 3. The
+            // loop ends only if numeroMassimo is at least 6, as three values of at least 2 sum to 6.
             num0 = UnityEngine.Random.Range(2, ValoriComuni.numeroMassimo - 2);
             num1 = UnityEngine.Random.Range(2, ValoriComuni.numeroMassimo - 2);
             num2 = UnityEngine.Random.Range(2, ValoriComuni.numeroMassimo - 2);

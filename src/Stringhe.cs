@@ -82,7 +82,7 @@ public class Stringhe : MonoBehaviour {
     {
         string stringa = "";
 
-        switch (Random.Range(0, 3))
+        switch (Random.Range(0, 4))
         {
             case 0:
                 stringa += nomeAnimale[0] + " ha " + strNum(num0) + " " + nomePalle[0] + ".\n";
@@ -113,7 +113,7 @@ public class Stringhe : MonoBehaviour {
     {
         string stringa = "";
 
-        switch (Random.Range(0, 3))
+        switch (Random.Range(0, 4))
         {
             case 0:
                 stringa += nomeAnimale[0] + " ha " + strNum(num0) + " " + nomePalle[0] + ".\n";
@@ -171,8 +171,8 @@ public class Stringhe : MonoBehaviour {
                 break;
             case 5:
                 stringa += nomeAnimale[2] + " ha " + strNum(num[2]) + " " + nomePalle[2] + ".\n";
-                stringa += nomeAnimale[1] + " ha " + strNum(num[1]) + " " + nomePalle[1] + ".\n";
                 stringa += nomeAnimale[0] + " ha " + strNum(num[0]) + " " + nomePalle[0] + ".\n";
+                stringa += nomeAnimale[1] + " ha " + strNum(num[1]) + " " + nomePalle[1] + ".\n";
                 break;
         }
         return stringa;

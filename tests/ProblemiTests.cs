@@ -77,7 +77,7 @@ public class ProblemiTests
 
         public Soluzione(string testo)
         {
-            var righe = testo.Split('\n').Select(r => r.Trim()).ToList();
+            var righe = testo.Replace(", mentre ", ".\n").Replace("  ", " ").Split('\n').Select(r => r.Trim()).ToList();
             domanda = righe.Last();
             var relativi = new List<Match>();
             foreach (var riga in righe)
@@ -95,7 +95,7 @@ public class ProblemiTests
                 {
                     Possiede(m.Groups[1].Value, m.Groups[2].Value, int.Parse(m.Groups[3].Value));
                 }
-                else if ((m = Regex.Match(riga, @"^(\w+), che (?:le ha|ha le palline) (\w+), ne ha (\d+) (?:in )?(più|meno)(?: di (\w+))?(?:, che ha (\d+) palline (\w+))?\.$")).Success)
+                else if ((m = Regex.Match(riga, @"^(\w+), che (?:le ha|ha le palline) (\w+), ne ha (\d+) (?:in )?(più|meno)(?: di (?:lui|(\w+)))?(?:, che ha (\d+) palline (\w+))?\.$")).Success)
                 {
                     if (m.Groups[6].Success)
                     {
