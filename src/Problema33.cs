@@ -31,8 +31,7 @@ public class Problema33
     public static string TestoProblema()
     {
         string testo = "";
-        // Only the order of the lines changes between cases; cases 4 and 5 give the same order, so
-        // that order appears twice as often.
+        // Only the order of the lines changes between cases; each case gives one of the six orders.
         switch ( UnityEngine.Random.Range(0, 6) )
         {
             case 0:
@@ -62,8 +61,8 @@ public class Problema33
                 break;
             case 5:
                 testo += Stringhe.nomeAnimale[2] + " ha " + strNum(num2) + " " + Stringhe.nomePalle[2] + ".\n";
-                testo += Stringhe.nomeAnimale[1] + " ha " + strNum(num1) + " " + Stringhe.nomePalle[1] + ".\n";
                 testo += Stringhe.nomeAnimale[0] + " ha " + strNum(num0) + " " + Stringhe.nomePalle[0] + ".\n";
+                testo += Stringhe.nomeAnimale[1] + " ha " + strNum(num1) + " " + Stringhe.nomePalle[1] + ".\n";
                 break;
         }
         testo += Stringhe.nomeAnimale[0] + " ne regala una ciascuno ai suoi due amici.\n";

@@ -59,8 +59,8 @@ public class Problema35
                 break;
             case 5:
                 testo += Stringhe.nomeAnimale[2] + " ha " + strNum(num2) + " " + Stringhe.nomePalle[2] + ".\n";
-                testo += Stringhe.nomeAnimale[1] + " ha " + strNum(num1) + " " + Stringhe.nomePalle[1] + ".\n";
                 testo += Stringhe.nomeAnimale[0] + " ha " + strNum(num0) + " " + Stringhe.nomePalle[0] + ".\n";
+                testo += Stringhe.nomeAnimale[1] + " ha " + strNum(num1) + " " + Stringhe.nomePalle[1] + ".\n";
                 break;
         }
         testo += Stringhe.nomeAnimale[0] + " ne regala due ciascuno ai suoi due amici.\n";
