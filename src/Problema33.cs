@@ -9,7 +9,7 @@ public class Problema33
 {
     static int num0, num1, num2;
 
-    static void Genera4Numeri()
+    static void Genera3Numeri()
     {
         // num0 starts at 3 so that num0 - 2 stays at least 1 after giving two balls away.
         num0 = UnityEngine.Random.Range(3, ValoriComuni.numeroMassimo + 1);
@@ -25,7 +25,7 @@ public class Problema33
     public static void GeneraProblema()
     {
         Stringhe.CaricaStringhe();
-        Genera4Numeri();
+        Genera3Numeri();
         ValoriComuni.testoProblema = TestoProblema();
     }
     public static string TestoProblema()

@@ -9,7 +9,7 @@ public class Problema34
 {
     static int []num = new int[3];
 
-    static void Genera4Numeri()
+    static void Genera3Numeri()
     {
         // Redraws until each pair sums to at most numeroMassimo, because a receiver ends with the
         // sum of two counts. This needs numeroMassimo at least 4.
@@ -30,7 +30,7 @@ public class Problema34
     public static void GeneraProblema()
     {
         Stringhe.CaricaStringhe();
-        Genera4Numeri();
+        Genera3Numeri();
         ValoriComuni.testoProblema = TestoProblema();
     }
     public static string TestoProblema()

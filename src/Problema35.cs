@@ -8,7 +8,7 @@ public class Problema35
 {
     static int num0, num1, num2;
 
-    static void Genera4Numeri()
+    static void Genera3Numeri()
     {
         // num0 starts at 5 so that num0 - 4 stays at least 1.
         num0 = UnityEngine.Random.Range(5, ValoriComuni.numeroMassimo + 1);
@@ -24,7 +24,7 @@ public class Problema35
     public static void GeneraProblema()
     {
         Stringhe.CaricaStringhe();
-        Genera4Numeri();
+        Genera3Numeri();
         ValoriComuni.testoProblema = TestoProblema();
     }
     public static string TestoProblema()
