@@ -23,9 +23,7 @@ public class Problema15
 
     private static string strNum(int num)
     {
-        string temp1;
-        temp1 = num.ToString();
-        return temp1.Trim();
+        return num.ToString().Trim();
     }
 
     /// <summary>

@@ -17,9 +17,7 @@ public class Problema18
 
     private static string strNum(int num)
     {
-        string temp1;
-        temp1 = num.ToString();
-        return temp1.Trim();
+        return num.ToString().Trim();
     }
 
     public static void GeneraProblema()
