@@ -39,15 +39,15 @@ public class Problema15
     public static string TestoProblema()
     {
         string temp_str = Stringhe.DueRigheInMeno(num0,num1);
-        // temp1 picks whether the statement is true (0) or false (1); temp picks one of eight
-        // wordings with an exclusive upper bound of 8.
-        int temp1 = UnityEngine.Random.Range(0, 2);
-        int temp = UnityEngine.Random.Range(0, 8);
+        // variazione picks whether the statement is true (0) or false (1); variazione2 picks one of
+        // eight wordings with an exclusive upper bound of 8.
+        int variazione = UnityEngine.Random.Range(0, 2);
+        int variazione2 = UnityEngine.Random.Range(0, 8);
         // Index 0 always holds the larger count, so asking whether index 0 has fewer, or index 1
         // has more, is false.
-        if (temp1 == 0)
+        if (variazione == 0)
         {
-            switch (temp)
+            switch (variazione2)
             {
                 case 0:
                     temp_str = temp_str + "Le palline di " + Stringhe.nomeAnimale[0] + " sono di meno?";
@@ -79,7 +79,7 @@ public class Problema15
         }
         else
         {
-            switch (temp)
+            switch (variazione2)
             {
                 case 0:
                     temp_str = temp_str + "Le palline di " + Stringhe.nomeAnimale[0] + " sono di più?";

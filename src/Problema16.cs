@@ -25,15 +25,15 @@ public class Problema16
     {
         //num[0] < num[1] < num[2]
         string temp_str = Stringhe.TreRigheAnimaliHanno(num);
-        // temp picks more or fewer, temp1 the wording, and temp2 one of three rotations of the
-        // button labels.
-        int temp = UnityEngine.Random.Range(0, 2);
-        int temp1 = UnityEngine.Random.Range(0, 3);
-        int temp2 = UnityEngine.Random.Range(0, 3);
-        switch (temp)
+        // variazione picks more or fewer, variazione2 the wording, and variazione3 one of three
+        // rotations of the button labels.
+        int variazione = UnityEngine.Random.Range(0, 2);
+        int variazione2 = UnityEngine.Random.Range(0, 3);
+        int variazione3 = UnityEngine.Random.Range(0, 3);
+        switch (variazione)
         {
             case 0:
-                switch (temp1)
+                switch (variazione2)
                 {
                     case 0:
                         temp_str = temp_str + "Chi ne ha di più?";
@@ -47,7 +47,7 @@ public class Problema16
                 }
                 // Each rotation moves nomeAnimale[2] to a different button, and risposta follows
                 // it: buttons 2, 0, 1.
-                switch (temp2)
+                switch (variazione3)
                 {
                     case 0:
                         ValoriComuni.testoPulsante0 = Stringhe.nomeAnimale[0];
@@ -70,7 +70,7 @@ public class Problema16
                 }
                 break;
             case 1:
-                switch (temp1)
+                switch (variazione2)
                 {
                     case 0:
                         temp_str = temp_str + "Chi ne ha di meno?";
@@ -84,7 +84,7 @@ public class Problema16
                 }
                 // In this branch risposta follows nomeAnimale[0], the smallest count, through the
                 // same three rotations.
-                switch (temp2)
+                switch (variazione3)
                 {
                     case 0:
                         ValoriComuni.testoPulsante0 = Stringhe.nomeAnimale[0];

@@ -29,15 +29,15 @@ public class Problema17
     {
         //num[0] < num[1] < num[2]
         string temp_str = Stringhe.TreRigheAnimaliHanno(num);
-        int temp = UnityEngine.Random.Range(0, 2);
+        int variazione = UnityEngine.Random.Range(0, 2);
         // Only two wordings per direction, so the range ends at 2; a third case would need this
         // bound raised.
-        int temp1 = UnityEngine.Random.Range(0, 2);
-        int temp2 = UnityEngine.Random.Range(0, 3);
-        switch (temp)
+        int variazione2 = UnityEngine.Random.Range(0, 2);
+        int variazione3 = UnityEngine.Random.Range(0, 3);
+        switch (variazione)
         {
             case 0:
-                switch (temp1)
+                switch (variazione2)
                 {
                     case 0:
                         temp_str = temp_str + "Quali palline sono di più?";
@@ -48,7 +48,7 @@ public class Problema17
                 }
                 // The label rotation puts nomePalle[2] on buttons 2, 0 and 1 in turn, and risposta
                 // matches it.
-                switch (temp2)
+                switch (variazione3)
                 {
                     case 0:
                         ValoriComuni.testoPulsante0 = Stringhe.nomePalle[0];
@@ -71,7 +71,7 @@ public class Problema17
                 }
                 break;
             case 1:
-                switch (temp1)
+                switch (variazione2)
                 {
                     case 0:
                         temp_str = temp_str + "Quali palline sono di meno?";
@@ -81,7 +81,7 @@ public class Problema17
                         break;
                 }
                 // For "fewer", risposta follows nomePalle[0], the smallest count.
-                switch (temp2)
+                switch (variazione3)
                 {
                     case 0:
                         ValoriComuni.testoPulsante0 = Stringhe.nomePalle[0];

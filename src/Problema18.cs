@@ -31,15 +31,15 @@ public class Problema18
     {
         //num[0] < num[1] < num[2]
         string temp_str = Stringhe.TreRigheAnimaliHanno(num);
-        int temp = UnityEngine.Random.Range(0, 2);
+        int variazione = UnityEngine.Random.Range(0, 2);
         // Twelve wordings: six comparisons by character name and six by ball name.
-        int temp1 = UnityEngine.Random.Range(0, 12);
-        switch (temp)
+        int variazione2 = UnityEngine.Random.Range(0, 12);
+        switch (variazione)
         {
-            // temp 0 builds only true statements: a higher index is said to have more, or a lower
-            // index fewer.
+            // variazione 0 builds only true statements: a higher index is said to have more, or a
+            // lower index fewer.
             case 0:
-                switch (temp1)
+                switch (variazione2)
                 {
                     case 0:
                         temp_str = temp_str + "Le palline di " + Stringhe.nomeAnimale[1] + " sono più di quelle di " + Stringhe.nomeAnimale[0] + "?";
@@ -81,9 +81,9 @@ public class Problema18
                 // Every case in this branch is true, so the answer is "Sì" at index 0.
                 ValoriComuni.risposta = 0;
                 break;
-            // temp 1 flips each comparison, so each statement is false and the answer is "No".
+            // variazione 1 flips each comparison, so each statement is false and the answer is "No".
             case 1:
-                switch (temp1)
+                switch (variazione2)
                 {
                     case 0:
                         temp_str = temp_str + "Le palline di " + Stringhe.nomeAnimale[1] + " sono meno di quelle di " + Stringhe.nomeAnimale[0] + "?";
