@@ -22,9 +22,9 @@ public class Numeri
             // Swaps each slot with a random one to shuffle the pool before taking its first Quanti
             // values.
             int rnd = Random.Range(0, NumeriInteri1.Length);
-            int tempGO = NumeriInteri1[i];
+            int contenitore = NumeriInteri1[i];
             NumeriInteri1[i] = NumeriInteri1[rnd];
-            NumeriInteri1[rnd] = tempGO;
+            NumeriInteri1[rnd] = contenitore;
         }
         NumeriInteri2 = new int[Quanti];
         for (int i = 0; i < NumeriInteri2.Length; i++)
